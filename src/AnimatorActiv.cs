@@ -26,9 +26,9 @@ public class AnimatorActiv : MonoBehaviour
             for (int i = 1; i <= 8; i++){
               for (int j = 1; j <= 8; j++){  
 
-             // Reads indices 2 to 9, so the array needs at least ten entries; the outer loop
+             // Reads indices 0 to 7, so the array needs at least eight entries; the outer loop
              // repeats the same eight assignments.
-             anim[(j + 1)].GetComponent<Animator>().enabled = true;
+             anim[(j - 1)].GetComponent<Animator>().enabled = true;
              Debug.Log("Анимация активирована");
             }
             }
