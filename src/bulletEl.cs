@@ -3,7 +3,7 @@ using UnityEngine;
 public class bulletEl : MonoBehaviour
 {
 
-    private float speed;
+    public float speed;
 
     // Start is called before the first frame update
     void Start()
