@@ -28,6 +28,13 @@ public static class Level
 		return obj;
 	}
 
+	public static void WalkTo(float z, int frames = 1)
+	{
+		Player.transform.position = new Vector3(0, 0, z);
+		for (int i = 0; i < frames; i++)
+			Engine.Frame();
+	}
+
 	public static GameObject[] Bullets() => Engine.Scene.Where(o => o.GetComponent<bulletEl>()).ToArray();
 
 	public static void Build()

@@ -9,8 +9,7 @@ Build();
 string last = null;
 for (float z = 0; z <= 40; z += 0.5f)
 {
-	Player.transform.position = new Vector3(0, 0, z);
-	Engine.Frame();
+	WalkTo(z);
 	var state = $"animators on {Animators.Count(a => a.enabled)}, buy canvas {Buy.Canvas.enabled}, plane {Plane.GetComponent<MeshRenderer>().enabled} at {Plane.transform.position}, " +
 		$"walls {Walls.Obj1.GetComponent<BoxCollider>().enabled}, doors {Doors.obj1.GetComponent<MeshRenderer>().enabled}, message {Message.MasegeCanvas.enabled}, timeScale {Time.timeScale}, bullets {Bullets().Length}";
 	if (state != last)

@@ -150,14 +150,14 @@ namespace UnityEngine
 		static void Send(MonoBehaviour behaviour, string message, params object[] args) =>
 			behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(behaviour, args);
 
-		public static void Frame(float seconds = 0.02f)
+		public static void Frame()
 		{
 			foreach (var behaviour in Behaviours(Scene.ToArray()).Where(b => b.enabled && !b.started))
 			{
 				behaviour.started = true;
 				Send(behaviour, "Start");
 			}
-			Time.deltaTime = seconds * Time.timeScale;
+			Time.deltaTime = 0.02f * Time.timeScale;
 			if (Time.timeScale > 0)
 			{
 				var now = Colliders().SelectMany(a => Colliders().Where(b => b != a && a.Overlaps(b.transform.position, b.size)).Select(b => (a, b))).ToList();

@@ -10,13 +10,6 @@ public class LevelTests
 {
 	public LevelTests() => Build();
 
-	static void WalkTo(float z, int frames = 1)
-	{
-		Player.transform.position = new Vector3(0, 0, z);
-		for (int i = 0; i < frames; i++)
-			Engine.Frame();
-	}
-
 	[Fact]
 	public void PlayerEnablesAllEightAnimators()
 	{
