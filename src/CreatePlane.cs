@@ -19,10 +19,10 @@ public class CreatePlane : MonoBehaviour
         
     }
 
-    private void OnTriggerEnter(Collider othen)
+    private void OnTriggerEnter(Collider other)
     {
         // Any collider counts here, not just the player.
-        if (othen)
+        if (other)
         {
             Plane.GetComponent<Transform>().position = NewPos;
             Plane.GetComponent<MeshRenderer>().enabled = true;
