@@ -36,7 +36,7 @@ public class EnemyTower : MonoBehaviour {
     // counter only advances while Fire is called, so the delay counts frames with the player in
     // sight, not wall time.
     if(counter > delayTime){  
-   		GameObject instantiatedProjectile = (GameObject) Instantiate(BulletElectro, firePoint.transform.position, firePoint.transform.rotation);
+   		Instantiate(BulletElectro, firePoint.transform.position, firePoint.transform.rotation);
 		counter = 0;
 		}
 	counter += Time.deltaTime;
